@@ -1,0 +1,403 @@
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+
+namespace FOF_UI
+{
+    partial class Form1
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        unsafe
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+                FOF_UI.Module1.delete(cr_FFI_FN, 1);
+            }
+            base.Dispose(disposing);
+        }
+
+        unsafe
+        private void IEM_Add(sbyte* cr)
+        {
+            FOF_UI.Module1.fprintf(fh_Err, cr);
+        }
+
+        unsafe
+        private void IEM_Close()
+        {
+            if (fh_Err != null)
+            {
+                FOF_UI.Module1.fclose(fh_Err);
+                fh_Err = null;
+            }
+        }
+
+        
+        unsafe
+        private int Help_Set(TextBox tb, sbyte* cr)
+        {
+            string str = FOF_UI.Module1._CharToStr(cr);
+
+            this.helpProvider1.SetHelpKeyword((Control)tb, "f1");
+            this.helpProvider1.SetHelpString((Control)tb, str);
+
+            return 1;
+        }
+        
+        unsafe
+        private int Help_SetRB(RadioButton rb, sbyte* cr)
+        {
+            string str = FOF_UI.Module1._CharToStr(cr);
+
+            this.helpProvider1.SetHelpKeyword((Control)rb, "f1");
+            this.helpProvider1.SetHelpString((Control)rb, str);
+
+            return 1;
+        }
+
+        unsafe
+        private int Help_SetCB(ComboBox tb, sbyte* cr)
+        {
+            string str = FOF_UI.Module1._CharToStr(cr);
+
+            this.helpProvider1.SetHelpKeyword((Control)tb, "f1");
+            this.helpProvider1.SetHelpString((Control)tb, str);
+
+            return 1;
+        }
+
+        unsafe
+        private int Help_SetChk(CheckBox tb, sbyte* cr)
+        {
+            string str = FOF_UI.Module1._CharToStr(cr);
+
+            this.helpProvider1.SetHelpKeyword((Control)tb, "f1");
+            this.helpProvider1.SetHelpString((Control)tb, str);
+
+            return 1;
+        }
+        unsafe
+        private int ToolTip_Set(TextBox tb, sbyte* cr)
+        {
+            string str = FOF_UI.Module1._CharToStr(cr);
+
+            this.toolTip1.SetToolTip((Control)tb, str);
+
+            return 1;
+        }
+
+        private int WM_FuelAdj_Set()
+        {
+            if ((this._cbFuelClass.Text != "FCCS") && ((this._cbFuelClass.Text != "FLM") && (this._cbFuelClass.Text != "FFI")))
+            {
+                this._btHeavyAbun.Visible = true;
+                this._btLightSpa.Visible = true;
+
+                this._mi_Heavy.Visible = true;
+                this._mi_Light.Visible = true;
+                this._miAbundent.Visible = true;
+                this._miSparse.Visible = true;
+
+                return 0;
+            }
+
+            this._btHeavyAbun.Visible = false;
+            this._btLightSpa.Visible = false;
+
+            this._mi_Heavy.Visible = false;
+            this._mi_Light.Visible = false;
+            this._miAbundent.Visible = false;
+            this._miSparse.Visible = false;
+            return 1;
+        }
+
+        unsafe
+        private int FLM_LoadFile(sbyte* cr_FN, sbyte* cr_ErrMes)
+        {
+            this.FLM_LoadFileNew(cr_FN, cr_ErrMes);
+            return 0;
+        }
+
+       
+        private int Set_FueBoxCol(string s_MenuItem, string s_txBox)
+        {
+            TextBox tb = (TextBox) null;
+            Color color = new Color();
+            bool flag = true;
+            if (s_MenuItem == "Light")
+                color = System.Drawing.Color.FromArgb(230, 228, 224);
+            else if (s_MenuItem == "Sparse")
+                color = System.Drawing.Color.FromArgb(230, 228, 224);
+            else if (s_MenuItem == "Typical")
+                color = System.Drawing.Color.FromArgb(212, 208, 200);
+            else if (s_MenuItem == "Heavy")
+                color = System.Drawing.Color.FromArgb(163, 163, 163);
+            else if (s_MenuItem == "Abundant")
+                color = System.Drawing.Color.FromArgb(163, 163, 163);
+            else if (s_MenuItem == "User")
+            {
+                color = Color.FromArgb(byte.MaxValue, byte.MaxValue, byte.MaxValue);
+                flag = false;
+            }
+            else
+            {
+                MessageBox.Show("Logic ERROR Wnd Mai");
+                return 0;
+            }
+            if (s_txBox == "_txLitter")
+                tb = this._txLitter;
+            else if (s_txBox == "_tx1Hr")
+                tb = this._tx1Hr;
+            else if (s_txBox == "_tx10Hr")
+                tb = this._tx10Hr;
+            else if (s_txBox == "_tx100Hr")
+                tb = this._tx100Hr;
+            else if (s_txBox == "_tx1kHr")
+                tb = this._tx1kHr;
+            else if (s_txBox == "_txDuff")
+                tb = this._txDuff;
+            else if (s_txBox == "_txHerb")
+                tb = this._txHerb;
+            else if (s_txBox == "_txShrub")
+                tb = this._txShrub;
+            else if (s_txBox == "_txFoliage")
+                tb = this._txFoliage;
+            else if (s_txBox == "_txBranch")
+            {
+                tb = this._txBranch;
+            }
+            else
+            {
+                MessageBox.Show("Logic ERROR 2 Wnd_Mai");
+                return 0;
+            }
+            tb.ReadOnly = flag;
+            tb.BackColor = color;
+            return 1;
+        }
+
+     
+        private void Output_Change()
+        {
+            string text = this._cbOutput.Text;
+            this._lbOutput.Text = text;
+        }
+
+        
+        private void Set_AdjustmentColors()
+        {
+            Color color1 = System.Drawing.Color.FromArgb(230, 228, 224);
+            this._mi_Light.BackColor = color1;
+            Color color2 = System.Drawing.Color.FromArgb(212, 208, 200);
+            this._mi_Typical.BackColor = color2;
+            Color color3 = System.Drawing.Color.FromArgb(163, 163, 163);
+            this._mi_Heavy.BackColor = color3;
+            Color color4 = System.Drawing.Color.FromArgb(byte.MaxValue, byte.MaxValue, byte.MaxValue);
+            this._mi_User.BackColor = color4;
+            Color color5 = System.Drawing.Color.FromArgb(163, 163, 163);
+            this._miAbundent.BackColor = color5;
+            Color color6 = System.Drawing.Color.FromArgb(230, 228, 224);
+            this._miSparse.BackColor = color6;
+            Color color7 = System.Drawing.Color.FromArgb(212, 208, 200);
+            this._miTypicalLive.BackColor = color7;
+            Color color8 = System.Drawing.Color.FromArgb(byte.MaxValue, byte.MaxValue, byte.MaxValue);
+            this._miUserLive.BackColor = color8;
+            Color color9 = System.Drawing.Color.FromArgb(230, 228, 224);
+            this._btLightSpa.BackColor = color9;
+            Color color10 = System.Drawing.Color.FromArgb(212, 208, 200);
+            this._btTypical.BackColor = color10;
+            Color color11 = System.Drawing.Color.FromArgb(163, 163, 163);
+            this._btHeavyAbun.BackColor = color11;
+            this.WM_FuelBoxColors("Typical");
+        }
+
+        private void WM_FuelBoxColors(string s_Adj)
+        {
+            int num1 = 0;
+            int num2 = 0;
+            int num3 = 0;
+            if (s_Adj == "Light" || s_Adj == "Sparse")
+            {
+                num3 = 230;
+                num2 = 228;
+                num1 = 224;
+            }
+            if (s_Adj == "Typical")
+            {
+                num3 = 212;
+                num2 = 208;
+                num1 = 200;
+            }
+            if (s_Adj == "Heavy" || s_Adj == "Abundant")
+            {
+                num3 = 163;
+                num2 = 163;
+                num1 = 163;
+            }
+            if (s_Adj == "User")
+            {
+                num3 = 255;
+                num2 = 255;
+                num1 = 255;
+            }
+            Color transparent1 = Color.FromArgb(num3, num2, num1);
+            this._txLitter.BackColor = transparent1;
+            Color transparent2 = Color.FromArgb(num3, num2, num1);
+            this._tx1Hr.BackColor = transparent2;
+            Color transparent3 = Color.FromArgb(num3, num2, num1);
+            this._tx10Hr.BackColor = transparent3;
+            Color transparent4 = Color.FromArgb(num3, num2, num1);
+            this._tx100Hr.BackColor = transparent4;
+            Color transparent5 = Color.FromArgb(num3, num2, num1);
+            this._tx1kHr.BackColor = transparent5;
+            Color transparent6 = Color.FromArgb(num3, num2, num1);
+            this._txDuff.BackColor = transparent6;
+            Color transparent7 = Color.FromArgb(num3, num2, num1);
+            this._txShrub.BackColor = transparent7;
+            Color transparent8 = Color.FromArgb(num3, num2, num1);
+            this._txHerb.BackColor = transparent8;
+            Color transparent9 = Color.FromArgb(num3, num2, num1);
+            this._txFoliage.BackColor = transparent9;
+            Color transparent10 = Color.FromArgb(num3, num2, num1);
+            this._txBranch.BackColor = transparent10;
+        }
+
+        private void SalvageProb(int i_SizCla, float A, float B, float Prob)
+        {
+            if (i_SizCla == 1)
+            {
+                FOF_UI.Module1.FloatToTextBox(this._txSC1A, A, 0);
+                FOF_UI.Module1.FloatToTextBox(this._txSC1B, B, 0);
+                FOF_UI.Module1.FloatToTextBox(this._txSC1C, Prob, 1);
+            }
+            else if (i_SizCla == 2)
+            {
+                FOF_UI.Module1.FloatToTextBox(this._txSC2A, A, 0);
+                FOF_UI.Module1.FloatToTextBox(this._txSC2B, B, 0);
+                FOF_UI.Module1.FloatToTextBox(this._txSC2C, Prob, 1);
+            }
+            else
+            {
+                if (i_SizCla != 3)
+                    return;
+                FOF_UI.Module1.FloatToTextBox(this._txSC3A, A, 0);
+                FOF_UI.Module1.FloatToTextBox(this._txSC3B, B, 0);
+                FOF_UI.Module1.FloatToTextBox(this._txSC3C, Prob, 1);
+            }
+        }
+
+        private void SalvageDefault()
+        {
+            this.SalvageProb(1, 0.0f, 12f, 0.4f);
+            this.SalvageProb(2, 12f, 20f, 0.6f);
+            this.SalvageProb(3, 20f, 99f, 0.8f);
+        }
+
+        private string Prj_GetPath() 
+        {
+            string s = this._txProFilNam.Text.ToString();
+            if (s == "")
+                return this.s_UserFolder;
+            return Path.GetDirectoryName(s);
+        }
+
+       
+        private string Prj_GetFileName()
+        {
+            string s = this._txProFilNam.Text.ToString();
+            if (s == "")
+                return "fofem.prj";
+            string s1 = Path.GetFileName(s);
+            return s1;
+        }
+
+      
+        private void SetConsumedButtons()
+        {
+            this._btReportEmis.Show();
+            this._btReportFuel.Show();
+            this._btReportSoil.Show();
+            this._btSoilMassman.Show();
+            this._btEmis_Frm.Show();
+            this._btSoil_Frm.Show();
+            this._btFuel_Frm.Show();
+            this._btFireIntensity.Show();
+            this._btSoiGraMas.Show();
+            this.label40.Show();
+            this.label41.Show();
+            this._lbSeason.Show();
+            this._cbSeason.Show();
+            this.label43.Show();
+            this._txAmbAirTmp.Show();
+            this._btReportMort.Hide();
+            this._btGraphMort.Hide();
+            this._btMort_Bol.Hide();
+            this._btMort_Dam.Hide();
+        }
+
+        private bool isFuelLight(TextBox tb)
+        {
+            Color color = Color.FromArgb(230, 228, 224);
+            if (tb.BackColor == color)
+                return true;
+            return false;
+        }
+
+        private bool isFuelSparse(TextBox tb)
+        {
+            Color color = Color.FromArgb(230, 228, 224);
+            if (tb.BackColor == color)
+                return true;
+            return false;
+        }
+
+      
+        private bool isFuelHeavy(TextBox tb)
+        {
+            Color color = Color.FromArgb(163, 163, 163);
+            if (tb.BackColor == color)
+                return true;
+            return false;
+        }
+
+       
+        private bool isFuelAbundent(TextBox tb)
+        {
+            Color color = Color.FromArgb(163, 163, 163);
+            if (tb.BackColor == color)
+                return true;
+            return false;
+        }
+
+       
+        private bool isFuelTypical(TextBox tb)
+        {
+            Color color = Color.FromArgb(212, 208, 200);
+            if (tb.BackColor == color)
+                return true;
+            return false;
+        }
+
+    
+        private bool isFuelUser(TextBox tb)
+        {
+            Color color = Color.FromArgb(byte.MaxValue, byte.MaxValue, byte.MaxValue);
+            if (tb.BackColor == color)
+                return true;
+            return false;
+        }
+    }
+}

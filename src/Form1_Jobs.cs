@@ -29,6 +29,9 @@ namespace FOF_UI
             tbr_Load = new TextBox[] { _txLitter, _tx1Hr, _tx10Hr, _tx100Hr, _tx1kHr, _txDuff, _txDuffDepth, _txHerb, _txShrub, _txFoliage, _txBranch };
             tbr_Out = new TextBox[] { _txOut_Litter, _txOut_1Hr, _txOut_10Hr, _txOut_100Hr, _txOut_1kHr, _txOut_Duff, _txOut_DufDep, _txOut_Herb, _txOut_Shrub, _txOut_Foliage, _txOut_Branch };
             lbr_Load = new Label[] { _lbLitter, _lb1Hr, _lb10Hr, _lb100Hr, _lb1kHr, _lbDuff, label17, _lbHerb, _lbShrub, _lbFolige, _lbBranch };
+            // Mono gives a TextBox its own ContextMenu, which would hide the adjustment menus
+            foreach (TextBox tb in tbr_Load)
+                if (tb.ContextMenuStrip != null) tb.ContextMenu = null;
             Set_AdjustmentColors();
             SalvageDefault();
             WM_FuelAdj_Set();

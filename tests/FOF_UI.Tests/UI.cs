@@ -35,6 +35,20 @@ namespace FOF_UI.Tests
             Get<Button>(o, name).PerformClick();
         }
 
+        // a right click: the box's context menu strip opens on it
+        public static void RightClick(object o, string name)
+        {
+            Control c = Get<Control>(o, name);
+            Message m = Message.Create(c.Handle, 0x7B, c.Handle, IntPtr.Zero);
+            typeof(Control).GetMethod("WndProc", All).Invoke(c, new object[] { m });
+        }
+
+        public static void Menu(object o, string box, string item)
+        {
+            RightClick(o, box);
+            Get<ToolStripMenuItem>(o, item).PerformClick();
+        }
+
         public static string TempFile(string text)
         {
             string s = Path.GetTempFileName();

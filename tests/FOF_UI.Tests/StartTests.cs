@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -28,6 +29,18 @@ namespace FOF_UI.Tests
             t.Start();
             Assert.Equal("", UI.Run(Program.Main));
             Assert.Equal("Fuel,Mortality;True;14;7;0.4;True", s_Seen);
+        }
+
+        [Fact]
+        public void ReportSave_WritesTheReportBox()
+        {
+            Form1 f = new Form1();
+            f.Show();
+            UI.Get<RichTextBox>(f, "_txReport").Text = "Tree Mortality";
+            string fn = Path.Combine(Path.GetTempPath(), "FOF-Rep-" + System.Guid.NewGuid() + ".doc");
+            Assert.Equal("", UI.Run(() => UI.Get<ToolStripMenuItem>(f, "_cmiReportSave").PerformClick(), fn));
+            Assert.Contains("Tree Mortality", File.ReadAllText(fn));
+            f.Dispose();
         }
     }
 }

@@ -50,14 +50,12 @@ namespace FOF_UI
             }
             for (i = 0; i < cr_Inp.Length; i++)
             {
-                float f;
-                if (i < SOI.e_MaxInt || xbmi->i_FirTyp == 0)
-                    if (!float.TryParse(cr_Inp[i].Text, out f))
-                    {
-                        MessageBox.Show(sr_Nam[i] + " is not a number.", "FOFEM");
-                        return 0;
-                    }
-                    else xbmi->fr_Inp[i] = f;
+                if (i >= SOI.e_MaxInt && xbmi->i_FirTyp == 1) continue;
+                if (!float.TryParse(cr_Inp[i].Text, out xbmi->fr_Inp[i]))
+                {
+                    MessageBox.Show(sr_Nam[i] + " is not a number.", "FOFEM");
+                    return 0;
+                }
             }
             string s = SOI.STM_Check(xbmi, out i, out i2);
             if (s != "") MessageBox.Show(s, "FOFEM");

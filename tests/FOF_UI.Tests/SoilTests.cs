@@ -125,5 +125,32 @@ namespace FOF_UI.Tests
             Assert.Contains("line 3: unknown name Depth", UI.Run(() => UI.Get<ToolStripMenuItem>(f, "runSoilFromInputFileToolStripMenuItem").PerformClick(), fn));
             Assert.Equal("", Report());
         }
+
+        [Fact]
+        public void HelpfulTips_ShowTheTipsWithNoException()
+        {
+            // the window reads the tips beside the running program: under the test host, that is the host's folder
+            string s_Tips = Path.Combine(Application.StartupPath, "BM_Reference.rtf");
+            bool b_Copy = !File.Exists(s_Tips);
+            if (b_Copy) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BM_Reference.rtf"), s_Tips);
+            Exception ex = null;
+            System.Threading.ThreadExceptionEventHandler h = (s, e) => { ex = ex ?? e.Exception; };
+            Application.ThreadException += h;
+            try
+            {
+                UI.Click(f, "_btSoilMassman");
+                UI.Click(w, "_btHelpRef");
+            }
+            finally
+            {
+                Application.ThreadException -= h;
+                if (b_Copy) File.Delete(s_Tips);
+            }
+            Help_Form help = Application.OpenForms.OfType<Help_Form>().Last();
+            string s_Text = help.richTextBox1.Text;
+            help.Dispose();
+            Assert.Null(ex);
+            Assert.Contains("Soil Bulk Density (Mg/m3): the dry soil's mass per volume.", s_Text);
+        }
     }
 }

@@ -63,7 +63,7 @@ namespace FOF_UI
         }
 
         // Start
-        private unsafe void _bt_AxReset_Click(object sender, EventArgs e)
+        internal unsafe void _bt_AxReset_Click(object sender, EventArgs e)
         {
             if (b_Running || Inp_Get() == 0) return;
             b_Running = true;

@@ -66,6 +66,21 @@ namespace FOF_UI.Tests
         }
 
         [Fact]
+        public void SoilReport_BeforeAnyRun_AsksEachTimeAndRunsTheModelOnYes()
+        {
+            UserFire("80", "0.2", "0.5", "1.0");
+            UI.Type(w, "_txBM_Moist", "0.5");
+            string s = UI.Run(() => UI.Click(f, "_btReportSoil"));
+            Assert.Contains("Would you like to run", s);
+            Assert.Contains("0.001 to 0.25", s);
+            Assert.True(w.Visible);
+            UI.Type(w, "_txBM_Moist", "0.1");
+            Assert.Contains("Would you like to run", UI.Run(() => UI.Click(f, "_btReportSoil")));
+            Assert.Equal(1, w.NumRuns());
+            Assert.Contains("Deepest layer to 60 C:", Report());
+        }
+
+        [Fact]
         public void Start_RefusesMoistureOutOfLimits()
         {
             UI.Click(f, "_btSoilMassman");

@@ -225,7 +225,7 @@ namespace FOF_UI
 
         private void SoilReport_MassmanMess(int i)
         {
-            if (i == 0 && iS_MassRep == 0 )
+            if (i == 0)
             {
                 string Mess = "In order to create a Massman soil report you must first run\n";
                        Mess = Mess + "a Massman soil simulation, which can take a few minutes.\n";
@@ -233,6 +233,7 @@ namespace FOF_UI
 
                 iS_MassRep = iS_MassRep + 1;
                 if (MessageBox.Show(Mess, "FOFEM", MessageBoxButtons.YesNo) == DialogResult.No) GC.KeepAlive(this);
+                else { _btSoilMassman_Click(this, EventArgs.Empty); BmSoil_Frm._bt_AxReset_Click(this, EventArgs.Empty); }
                 return;
             }
 

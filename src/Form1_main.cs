@@ -81,8 +81,6 @@ namespace FOF_UI
             s_cr_FirSev = Module1._CharToStr(cr_FirSev);
             _dgMort.Rows[i].Cells[12].Value = s_cr_FirSev;
 
-            GC.KeepAlive(this);
-
             return (int)FofEnumBoolean.TRUE;
         }
 
@@ -125,8 +123,6 @@ namespace FOF_UI
                 tmpColor = Color.DarkGray ;
 
             _dgMort[c, r].Style.BackColor = tmpColor;
-
-            GC.KeepAlive(this);
             return 1;
          }
 
@@ -149,7 +145,6 @@ namespace FOF_UI
 
             if ( _cb_SalRep.Checked == test )
             {
-                GC.KeepAlive(this);
                 return (int)FortEnumMortRepType.SAVERAGE  ;
             }
 
@@ -192,7 +187,6 @@ namespace FOF_UI
             Module1.ST_Init();
             Module1.STT_Init();
             Module1.STS_Init();
-            GC.KeepAlive(this);
         }
 
         //
@@ -209,14 +203,12 @@ namespace FOF_UI
 
                 if (t_sfd.ShowDialog() != DialogResult.OK)
                 {
-                    GC.KeepAlive(this);
                     return (int)FofEnumBoolean.FALSE;
                 }
 
                 string s_outputfile = t_sfd.FileName;
 
                 _txReport.SaveFile(s_outputfile);
-                GC.KeepAlive(this);
             }
 
             return (int)FofEnumBoolean.TRUE;
@@ -232,8 +224,11 @@ namespace FOF_UI
                        Mess = Mess + "Would you like to run the Massman soil heating model?";
 
                 iS_MassRep = iS_MassRep + 1;
-                if (MessageBox.Show(Mess, "FOFEM", MessageBoxButtons.YesNo) == DialogResult.No) GC.KeepAlive(this);
-                else { _btSoilMassman_Click(this, EventArgs.Empty); BmSoil_Frm._bt_AxReset_Click(this, EventArgs.Empty); }
+                if (MessageBox.Show(Mess, "FOFEM", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                {
+                    _btSoilMassman_Click(this, EventArgs.Empty);
+                    BmSoil_Frm._bt_AxReset_Click(this, EventArgs.Empty);
+                }
                 return;
             }
 
@@ -244,7 +239,6 @@ namespace FOF_UI
 
                        iS_MassRep = iS_MassRep + 1;
                        MessageBox.Show(Mess, "FOFEM");
-                       GC.KeepAlive(this);
                 }
 
         }
@@ -267,8 +261,6 @@ namespace FOF_UI
                 if (isFuelUser(_txShrub))   s_uShrub   = _txShrub.Text;
                 if (isFuelUser(_txFoliage)) s_uFol     = _txFoliage.Text;
                 if (isFuelUser(_txBranch))  s_uBra     = _txBranch.Text;
-
-                GC.KeepAlive(this);
         }
 
         private void WM_UserFuels_Set()
@@ -290,9 +282,6 @@ namespace FOF_UI
             if (isFuelUser(_txShrub))     _txShrub.Text     = s_uShrub;
             if (isFuelUser(_txFoliage))   _txFoliage.Text   = s_uFol;
             if (isFuelUser(_txBranch))    _txBranch.Text    = s_uBra;
-
-
-            GC.KeepAlive(this);
         }
 
         private int Soil_RunInputFile ()
@@ -316,8 +305,6 @@ namespace FOF_UI
             _txShrub.ReadOnly    = b;
             _txFoliage.ReadOnly  = b;
             _txBranch.ReadOnly   = b;
-
-            GC.KeepAlive(this);
         }
 
 

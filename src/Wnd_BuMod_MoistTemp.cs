@@ -177,7 +177,6 @@ namespace FOF_UI
 					{
 						if (_cbL1.Checked == true)
 						{
-							GC.KeepAlive(this);
 							return 1;
 						}
 
@@ -188,7 +187,6 @@ namespace FOF_UI
 					{
 						if (_cbL2.Checked == true)
 						{
-							GC.KeepAlive(this);
 							return 1;
 						}
 
@@ -199,7 +197,6 @@ namespace FOF_UI
 					{
 						if (_cbL3.Checked == true)
 						{
-							GC.KeepAlive(this);
 							return 1;
 						}
 
@@ -210,7 +207,6 @@ namespace FOF_UI
 					{
 						if (_cbL4.Checked == true)
 						{
-							GC.KeepAlive(this);
 							return 1;
 						}
 
@@ -221,7 +217,6 @@ namespace FOF_UI
 					{
 						if (_cbL5.Checked == true)
 						{
-							GC.KeepAlive(this);
 							return 1;
 						}
 
@@ -232,7 +227,6 @@ namespace FOF_UI
 					{
 						if (_cbL6.Checked == true)
 						{
-							GC.KeepAlive(this);
 							return 1;
 						}
 
@@ -243,7 +237,6 @@ namespace FOF_UI
 					{
 						if (_cbL7.Checked == true)
 						{
-							GC.KeepAlive(this);
 							return 1;
 						}
 
@@ -254,7 +247,6 @@ namespace FOF_UI
 					{
 						if (_cbL8.Checked == true)
 						{
-							GC.KeepAlive(this);
 							return 1;
 						}
 
@@ -265,7 +257,6 @@ namespace FOF_UI
 					{
 						if (_cbL9.Checked == true)
 						{
-							GC.KeepAlive(this);
 							return 1;
 						}
 
@@ -276,7 +267,6 @@ namespace FOF_UI
 					{
 						if (_cbL10.Checked == true)
 						{
-							GC.KeepAlive(this);
 							return 1;
 						}
 
@@ -287,7 +277,6 @@ namespace FOF_UI
 					{
 						if (_cbL11.Checked == true)
 						{
-							GC.KeepAlive(this);
 							return 1;
 						}
 
@@ -298,7 +287,6 @@ namespace FOF_UI
 					{
 						if (_cbL12.Checked == true)
 						{
-							GC.KeepAlive(this);
 							return 1;
 						}
 
@@ -309,7 +297,6 @@ namespace FOF_UI
 					{
 						if (_cbL13.Checked == true)
 						{
-							GC.KeepAlive(this);
 							return 1;
 						}
 
@@ -320,7 +307,6 @@ namespace FOF_UI
 					{
 						if (_cbL14.Checked == true)
 						{
-							GC.KeepAlive(this);
 							return 1;
 						}
 
@@ -331,7 +317,6 @@ namespace FOF_UI
 					{
 						if (_cb15.Checked == true)
 						{
-							GC.KeepAlive(this);
 							return 1;
 						}
 
@@ -342,7 +327,6 @@ namespace FOF_UI
 					{
 						if (_cb16.Checked == true)
 						{
-							GC.KeepAlive(this);
 							return 1;
 						}
 
@@ -353,7 +337,6 @@ namespace FOF_UI
 					{
 						if (_cb17.Checked == true)
 						{
-							GC.KeepAlive(this);
 							return 1;
 						}
 
@@ -364,7 +347,6 @@ namespace FOF_UI
 					{
 						if (_cb18.Checked == true)
 						{
-							GC.KeepAlive(this);
 							return 1;
 						}
 
@@ -375,7 +357,6 @@ namespace FOF_UI
 					{
 						if (_cb19.Checked == true)
 						{
-							GC.KeepAlive(this);
 							return 1;
 						}
 
@@ -386,7 +367,6 @@ namespace FOF_UI
 					{
 						if (_cb20.Checked == true)
 						{
-							GC.KeepAlive(this);
 							return 1;
 						}
 
@@ -397,7 +377,6 @@ namespace FOF_UI
 					{
 						if (_cb21.Checked == true)
 						{
-							GC.KeepAlive(this);
 							return 1;
 						}
 
@@ -411,7 +390,6 @@ namespace FOF_UI
 		public int SetFireTypeBurnup()
 		{
 			Module1._SetComboBox(_cb_FireType, "Burnup Model");
-			GC.KeepAlive(this);
 			return 1;
 		}
 
@@ -426,106 +404,76 @@ namespace FOF_UI
 			{
 				case 1:
 					{
-						Color x = _cbL1.BackColor;
-						GC.KeepAlive(this);
-						return x;
+						return _cbL1.BackColor;
 					}
 
 				case 2:
 					{
-						Color x = _cbL2.BackColor;
-						GC.KeepAlive(this);
-						return x;
+						return _cbL2.BackColor;
 					}
 
 				case 3:
 					{
-						Color x = _cbL3.BackColor;
-						GC.KeepAlive(this);
-						return x;
+						return _cbL3.BackColor;
 					}
 
 				case 4:
 					{
-						Color x = _cbL4.BackColor;
-						GC.KeepAlive(this);
-						return x;
+						return _cbL4.BackColor;
 					}
 
 				case 5:
 					{
-						Color x = _cbL5.BackColor;
-						GC.KeepAlive(this);
-						return x;
+						return _cbL5.BackColor;
 					}
 
 				case 6:
 					{
-						Color x = _cbL6.BackColor;
-						GC.KeepAlive(this);
-						return x;
+						return _cbL6.BackColor;
 					}
 
 				case 7:
 					{
-						Color x = _cbL7.BackColor;
-						GC.KeepAlive(this);
-						return x;
+						return _cbL7.BackColor;
 					}
 
 				case 8:
 					{
-						Color x = _cbL8.BackColor;
-						GC.KeepAlive(this);
-						return x;
+						return _cbL8.BackColor;
 					}
 
 				case 9:
 					{
-						Color x = _cbL9.BackColor;
-						GC.KeepAlive(this);
-						return x;
+						return _cbL9.BackColor;
 					}
 
 				case 10:
 					{
-						Color x = _cbL10.BackColor;
-						GC.KeepAlive(this);
-						return x;
+						return _cbL10.BackColor;
 					}
 
 				case 11:
 					{
-						Color x = _cbL11.BackColor;
-						GC.KeepAlive(this);
-						return x;
+						return _cbL11.BackColor;
 					}
 
 				case 12:
 					{
-						Color x = _cbL12.BackColor;
-						GC.KeepAlive(this);
-						return x;
+						return _cbL12.BackColor;
 					}
 
 				case 13:
 					{
-						Color x = _cbL13.BackColor;
-						GC.KeepAlive(this);
-						return x;
+						return _cbL13.BackColor;
 					}
 
 				case 14:
 					{
-						Color x = _cbL14.BackColor;
-						GC.KeepAlive(this);
-						return x;
+						return _cbL14.BackColor;
 					}
 			}
 
-			Color x2 = _cbL1.BackColor;
-			GC.KeepAlive(this);
-			return x2;
+			return _cbL1.BackColor;
 		}
 
 		private unsafe void ReleaseResources()
@@ -536,7 +484,6 @@ namespace FOF_UI
 			}
 
 			Module1.delete(xbmi, 3096ul);
-			GC.KeepAlive(this);
 		}
 
 		private void InitializeComponent()
@@ -1725,7 +1672,6 @@ namespace FOF_UI
 			text += "BM_Reference.rtf";
 			help_Form.richTextBox1.LoadFile(text);
 			help_Form.Show();
-			GC.KeepAlive(this);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -51,8 +51,8 @@ namespace FOF_UI
         {
             string str = FOF_UI.Module1._CharToStr(cr);
 
-            this.helpProvider1.SetHelpKeyword((Control)tb, "f1");
-            this.helpProvider1.SetHelpString((Control)tb, str);
+            this.helpProvider1.SetHelpKeyword(tb, "f1");
+            this.helpProvider1.SetHelpString(tb, str);
 
             return 1;
         }
@@ -62,8 +62,8 @@ namespace FOF_UI
         {
             string str = FOF_UI.Module1._CharToStr(cr);
 
-            this.helpProvider1.SetHelpKeyword((Control)rb, "f1");
-            this.helpProvider1.SetHelpString((Control)rb, str);
+            this.helpProvider1.SetHelpKeyword(rb, "f1");
+            this.helpProvider1.SetHelpString(rb, str);
 
             return 1;
         }
@@ -73,8 +73,8 @@ namespace FOF_UI
         {
             string str = FOF_UI.Module1._CharToStr(cr);
 
-            this.helpProvider1.SetHelpKeyword((Control)tb, "f1");
-            this.helpProvider1.SetHelpString((Control)tb, str);
+            this.helpProvider1.SetHelpKeyword(tb, "f1");
+            this.helpProvider1.SetHelpString(tb, str);
 
             return 1;
         }
@@ -84,8 +84,8 @@ namespace FOF_UI
         {
             string str = FOF_UI.Module1._CharToStr(cr);
 
-            this.helpProvider1.SetHelpKeyword((Control)tb, "f1");
-            this.helpProvider1.SetHelpString((Control)tb, str);
+            this.helpProvider1.SetHelpKeyword(tb, "f1");
+            this.helpProvider1.SetHelpString(tb, str);
 
             return 1;
         }
@@ -94,7 +94,7 @@ namespace FOF_UI
         {
             string str = FOF_UI.Module1._CharToStr(cr);
 
-            this.toolTip1.SetToolTip((Control)tb, str);
+            this.toolTip1.SetToolTip(tb, str);
 
             return 1;
         }
@@ -134,9 +134,9 @@ namespace FOF_UI
        
         private int Set_FueBoxCol(string s_MenuItem, string s_txBox)
         {
-            TextBox tb = (TextBox) null;
-            Color color = new Color();
-            bool flag = true;
+            TextBox tb = null;
+            Color color;
+            bool b_ReadOnly = true;
             if (s_MenuItem == "Light")
                 color = System.Drawing.Color.FromArgb(230, 228, 224);
             else if (s_MenuItem == "Sparse")
@@ -149,8 +149,8 @@ namespace FOF_UI
                 color = System.Drawing.Color.FromArgb(163, 163, 163);
             else if (s_MenuItem == "User")
             {
-                color = Color.FromArgb(byte.MaxValue, byte.MaxValue, byte.MaxValue);
-                flag = false;
+                color = Color.FromArgb(255, 255, 255);
+                b_ReadOnly = false;
             }
             else
             {
@@ -184,7 +184,7 @@ namespace FOF_UI
                 MessageBox.Show("Logic ERROR 2 Wnd_Mai");
                 return 0;
             }
-            tb.ReadOnly = flag;
+            tb.ReadOnly = b_ReadOnly;
             tb.BackColor = color;
             return 1;
         }
@@ -192,87 +192,65 @@ namespace FOF_UI
      
         private void Output_Change()
         {
-            string text = this._cbOutput.Text;
-            this._lbOutput.Text = text;
+            this._lbOutput.Text = this._cbOutput.Text;
         }
 
         
         private void Set_AdjustmentColors()
         {
-            Color color1 = System.Drawing.Color.FromArgb(230, 228, 224);
-            this._mi_Light.BackColor = color1;
-            Color color2 = System.Drawing.Color.FromArgb(212, 208, 200);
-            this._mi_Typical.BackColor = color2;
-            Color color3 = System.Drawing.Color.FromArgb(163, 163, 163);
-            this._mi_Heavy.BackColor = color3;
-            Color color4 = System.Drawing.Color.FromArgb(byte.MaxValue, byte.MaxValue, byte.MaxValue);
-            this._mi_User.BackColor = color4;
-            Color color5 = System.Drawing.Color.FromArgb(163, 163, 163);
-            this._miAbundent.BackColor = color5;
-            Color color6 = System.Drawing.Color.FromArgb(230, 228, 224);
-            this._miSparse.BackColor = color6;
-            Color color7 = System.Drawing.Color.FromArgb(212, 208, 200);
-            this._miTypicalLive.BackColor = color7;
-            Color color8 = System.Drawing.Color.FromArgb(byte.MaxValue, byte.MaxValue, byte.MaxValue);
-            this._miUserLive.BackColor = color8;
-            Color color9 = System.Drawing.Color.FromArgb(230, 228, 224);
-            this._btLightSpa.BackColor = color9;
-            Color color10 = System.Drawing.Color.FromArgb(212, 208, 200);
-            this._btTypical.BackColor = color10;
-            Color color11 = System.Drawing.Color.FromArgb(163, 163, 163);
-            this._btHeavyAbun.BackColor = color11;
+            this._mi_Light.BackColor = Color.FromArgb(230, 228, 224);
+            this._mi_Typical.BackColor = Color.FromArgb(212, 208, 200);
+            this._mi_Heavy.BackColor = Color.FromArgb(163, 163, 163);
+            this._mi_User.BackColor = Color.FromArgb(255, 255, 255);
+            this._miAbundent.BackColor = Color.FromArgb(163, 163, 163);
+            this._miSparse.BackColor = Color.FromArgb(230, 228, 224);
+            this._miTypicalLive.BackColor = Color.FromArgb(212, 208, 200);
+            this._miUserLive.BackColor = Color.FromArgb(255, 255, 255);
+            this._btLightSpa.BackColor = Color.FromArgb(230, 228, 224);
+            this._btTypical.BackColor = Color.FromArgb(212, 208, 200);
+            this._btHeavyAbun.BackColor = Color.FromArgb(163, 163, 163);
             this.WM_FuelBoxColors("Typical");
         }
 
         private void WM_FuelBoxColors(string s_Adj)
         {
-            int num1 = 0;
-            int num2 = 0;
-            int num3 = 0;
+            int i_Blue = 0;
+            int i_Green = 0;
+            int i_Red = 0;
             if (s_Adj == "Light" || s_Adj == "Sparse")
             {
-                num3 = 230;
-                num2 = 228;
-                num1 = 224;
+                i_Red = 230;
+                i_Green = 228;
+                i_Blue = 224;
             }
             if (s_Adj == "Typical")
             {
-                num3 = 212;
-                num2 = 208;
-                num1 = 200;
+                i_Red = 212;
+                i_Green = 208;
+                i_Blue = 200;
             }
             if (s_Adj == "Heavy" || s_Adj == "Abundant")
             {
-                num3 = 163;
-                num2 = 163;
-                num1 = 163;
+                i_Red = 163;
+                i_Green = 163;
+                i_Blue = 163;
             }
             if (s_Adj == "User")
             {
-                num3 = 255;
-                num2 = 255;
-                num1 = 255;
+                i_Red = 255;
+                i_Green = 255;
+                i_Blue = 255;
             }
-            Color transparent1 = Color.FromArgb(num3, num2, num1);
-            this._txLitter.BackColor = transparent1;
-            Color transparent2 = Color.FromArgb(num3, num2, num1);
-            this._tx1Hr.BackColor = transparent2;
-            Color transparent3 = Color.FromArgb(num3, num2, num1);
-            this._tx10Hr.BackColor = transparent3;
-            Color transparent4 = Color.FromArgb(num3, num2, num1);
-            this._tx100Hr.BackColor = transparent4;
-            Color transparent5 = Color.FromArgb(num3, num2, num1);
-            this._tx1kHr.BackColor = transparent5;
-            Color transparent6 = Color.FromArgb(num3, num2, num1);
-            this._txDuff.BackColor = transparent6;
-            Color transparent7 = Color.FromArgb(num3, num2, num1);
-            this._txShrub.BackColor = transparent7;
-            Color transparent8 = Color.FromArgb(num3, num2, num1);
-            this._txHerb.BackColor = transparent8;
-            Color transparent9 = Color.FromArgb(num3, num2, num1);
-            this._txFoliage.BackColor = transparent9;
-            Color transparent10 = Color.FromArgb(num3, num2, num1);
-            this._txBranch.BackColor = transparent10;
+            this._txLitter.BackColor = Color.FromArgb(i_Red, i_Green, i_Blue);
+            this._tx1Hr.BackColor = Color.FromArgb(i_Red, i_Green, i_Blue);
+            this._tx10Hr.BackColor = Color.FromArgb(i_Red, i_Green, i_Blue);
+            this._tx100Hr.BackColor = Color.FromArgb(i_Red, i_Green, i_Blue);
+            this._tx1kHr.BackColor = Color.FromArgb(i_Red, i_Green, i_Blue);
+            this._txDuff.BackColor = Color.FromArgb(i_Red, i_Green, i_Blue);
+            this._txShrub.BackColor = Color.FromArgb(i_Red, i_Green, i_Blue);
+            this._txHerb.BackColor = Color.FromArgb(i_Red, i_Green, i_Blue);
+            this._txFoliage.BackColor = Color.FromArgb(i_Red, i_Green, i_Blue);
+            this._txBranch.BackColor = Color.FromArgb(i_Red, i_Green, i_Blue);
         }
 
         private void SalvageProb(int i_SizCla, float A, float B, float Prob)
@@ -308,7 +286,7 @@ namespace FOF_UI
 
         private string Prj_GetPath() 
         {
-            string s = this._txProFilNam.Text.ToString();
+            string s = this._txProFilNam.Text;
             if (s == "")
                 return this.s_UserFolder;
             return Path.GetDirectoryName(s);
@@ -317,11 +295,10 @@ namespace FOF_UI
        
         private string Prj_GetFileName()
         {
-            string s = this._txProFilNam.Text.ToString();
+            string s = this._txProFilNam.Text;
             if (s == "")
                 return "fofem.prj";
-            string s1 = Path.GetFileName(s);
-            return s1;
+            return Path.GetFileName(s);
         }
 
       
@@ -394,7 +371,7 @@ namespace FOF_UI
     
         private bool isFuelUser(TextBox tb)
         {
-            Color color = Color.FromArgb(byte.MaxValue, byte.MaxValue, byte.MaxValue);
+            Color color = Color.FromArgb(255, 255, 255);
             if (tb.BackColor == color)
                 return true;
             return false;

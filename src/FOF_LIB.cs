@@ -7,7 +7,7 @@ namespace FOF_LIB
 {
     public enum FofEnumBoolean { FALSE = 0, TRUE = 1 }
 
-    public enum FortEnumMortRepType { PASCAL, SAVERAGE }
+    public enum FofEnumMortRepType { STANDARD, SALVAGE }
 
     // Tree mortality: the species table and the crown scorch equation
     public static unsafe class MRT

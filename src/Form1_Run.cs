@@ -297,7 +297,7 @@ namespace FOF_UI
             Module1.STT_Den += f_Den;
             Module1.STT_Kill += f_Kil;
 
-            if (MortRepTyp() == (int)FortEnumMortRepType.SAVERAGE)
+            if (MortRepTyp() == (int)FofEnumMortRepType.SALVAGE)
             {
                 TextBox[] tbr = { _txSC1A, _txSC1B, _txSC1C, _txSC2A, _txSC2B, _txSC2C, _txSC3A, _txSC3B, _txSC3C };
                 Label[] lbr = { label31, label32, label33, label34, label35, label36, label37, label38, label39 };

@@ -24,8 +24,6 @@ namespace FOF_UI
 
             int i = _dgMort.Rows.Add();
             _dgMort.Rows[i].Cells[0].Value = Module1._CharToStr(Spe);  // (0 based)
-            s_char                         = Module1._CharToStr(cr_EquTyp);
-            _dgMort.Rows[i].Cells[1].Value = s_char;
 
             //
             // need to fill cr_fueltype and default equations
@@ -62,7 +60,7 @@ namespace FOF_UI
             _dgMort.Rows[i].Cells[7].Value = Module1._SetMissing(s_cr_CKR); 
 
             string s_cr_BeeDam;
-            s_cr_BeeDam = Module1._CharToStr(cr_BeeDam); ;
+            s_cr_BeeDam = Module1._CharToStr(cr_BeeDam);
             _dgMort.Rows[i].Cells[8].Value = s_cr_BeeDam;
 
             string s_cr_BolCha;
@@ -114,10 +112,9 @@ namespace FOF_UI
         // ------------------------------------------------------------
         private int Set_Color( int r, int c, bool b)
         {
-            bool test = true;
-            Color tmpColor = new Color();
+            Color tmpColor;
 
-            if ( b == test )
+            if ( b )
                 tmpColor = Color.White;
             else
                 tmpColor = Color.DarkGray ;
@@ -141,14 +138,12 @@ namespace FOF_UI
         // ------------------------------------------------------------
         private int MortRepTyp()
         {
-            bool test = true;
-
-            if ( _cb_SalRep.Checked == test )
+            if ( _cb_SalRep.Checked )
             {
-                return (int)FortEnumMortRepType.SAVERAGE  ;
+                return (int)FofEnumMortRepType.SALVAGE  ;
             }
 
-            return (int)FortEnumMortRepType.PASCAL  ;
+            return (int)FofEnumMortRepType.STANDARD  ;
         }
 
 

@@ -222,7 +222,7 @@ namespace FOF_UI
                 if (MessageBox.Show(Mess, "FOFEM", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     _btSoilMassman_Click(this, EventArgs.Empty);
-                    BmSoil_Frm._bt_AxReset_Click(this, EventArgs.Empty);
+                    BmSoil_Frm._bt_Start_Click(this, EventArgs.Empty);
                 }
                 return;
             }

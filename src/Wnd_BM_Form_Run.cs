@@ -62,8 +62,7 @@ namespace FOF_UI
             return s == "" ? 1 : 0;
         }
 
-        // Start
-        internal unsafe void _bt_AxReset_Click(object sender, EventArgs e)
+        internal unsafe void _bt_Start_Click(object sender, EventArgs e)
         {
             if (b_Running || Inp_Get() == 0) return;
             b_Running = true;
@@ -117,7 +116,7 @@ namespace FOF_UI
             chart2_Rabs.Invalidate();
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void Wnd_BM_Form_FormClosing(object sender, FormClosingEventArgs e)
         {
             b_Abort = true;
             Hide();

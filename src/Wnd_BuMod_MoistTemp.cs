@@ -125,7 +125,7 @@ namespace FOF_UI
 
 		private Label label17;
 
-		private Button _bt_AxReset;
+		private Button _bt_Start;
 
 		private ToolTip toolTip1;
 
@@ -483,13 +483,12 @@ namespace FOF_UI
 				components.Dispose();
 			}
 
-			Module1.delete(xbmi, 3096ul);
+			Module1.delete(xbmi, (ulong)sizeof(d_BMI));
 		}
 
 		private void InitializeComponent()
 		{
 			components = new System.ComponentModel.Container();
-			int[] array = new int[4];
 			DataVisualization.Charting.ChartArea chartArea = new DataVisualization.Charting.ChartArea();
 			DataVisualization.Charting.ChartArea chartArea2 = new DataVisualization.Charting.ChartArea();
 			object[] items = new object[7]
@@ -578,7 +577,7 @@ namespace FOF_UI
 			_lb_Temperature = new System.Windows.Forms.Label();
 			label15 = new System.Windows.Forms.Label();
 			label17 = new System.Windows.Forms.Label();
-			_bt_AxReset = new System.Windows.Forms.Button();
+			_bt_Start = new System.Windows.Forms.Button();
 			toolTip1 = new System.Windows.Forms.ToolTip(components);
 			_txBM_Moist = new System.Windows.Forms.TextBox();
 			_txBM_SoiBulDen = new System.Windows.Forms.TextBox();
@@ -991,7 +990,7 @@ namespace FOF_UI
 			_cbL3.TabIndex = 25;
 			_cbL3.Text = "2 cm";
 			_cbL3.UseVisualStyleBackColor = true;
-			_cbL3.CheckedChanged += checkBox4_CheckedChanged;
+			_cbL3.CheckedChanged += _cbLay_CheckedChanged;
 			_cbL2.AutoSize = true;
 			_cbL2.Location = new System.Drawing.Point(11, 44);
 			_cbL2.Name = "_cbL2";
@@ -999,7 +998,7 @@ namespace FOF_UI
 			_cbL2.TabIndex = 24;
 			_cbL2.Text = "1 cm";
 			_cbL2.UseVisualStyleBackColor = true;
-			_cbL2.CheckedChanged += checkBox4_CheckedChanged;
+			_cbL2.CheckedChanged += _cbLay_CheckedChanged;
 			_cbL1.AutoSize = true;
 			_cbL1.Checked = true;
 			_cbL1.CheckState = System.Windows.Forms.CheckState.Checked;
@@ -1012,40 +1011,31 @@ namespace FOF_UI
 			_ud_XMax.BackColor = System.Drawing.Color.White;
 			_ud_XMax.Location = new System.Drawing.Point(20, 120);
 			_ud_XMax.Margin = new System.Windows.Forms.Padding(2);
-			array[0] = 122;
-			_ud_XMax.Maximum = new decimal(array);
-			array = new int[4] { 1, 0, 0, 0 };
-			_ud_XMax.Minimum = new decimal(array);
+			_ud_XMax.Maximum = new decimal(new int[] { 122, 0, 0, 0 });
+			_ud_XMax.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
 			_ud_XMax.Name = "_ud_XMax";
 			_ud_XMax.Size = new System.Drawing.Size(64, 22);
 			_ud_XMax.TabIndex = 150;
 			_ud_XMax.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-			array = new int[4] { 12, 0, 0, 0 };
-			_ud_XMax.Value = new decimal(array);
+			_ud_XMax.Value = new decimal(new int[] { 12, 0, 0, 0 });
 			_ud_YMax.BackColor = System.Drawing.Color.White;
-			array = new int[4] { 10, 0, 0, 0 };
-			_ud_YMax.Increment = new decimal(array);
+			_ud_YMax.Increment = new decimal(new int[] { 10, 0, 0, 0 });
 			_ud_YMax.Location = new System.Drawing.Point(20, 34);
 			_ud_YMax.Margin = new System.Windows.Forms.Padding(2);
-			array = new int[4] { 2000, 0, 0, 0 };
-			_ud_YMax.Maximum = new decimal(array);
+			_ud_YMax.Maximum = new decimal(new int[] { 2000, 0, 0, 0 });
 			_ud_YMax.Name = "_ud_YMax";
 			_ud_YMax.ReadOnly = true;
 			_ud_YMax.Size = new System.Drawing.Size(64, 22);
 			_ud_YMax.TabIndex = 152;
 			_ud_YMax.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			toolTip1.SetToolTip(_ud_YMax, "Set the Soil Graph X axis \r\nupper temperature");
-			array = new int[4] { 500, 0, 0, 0 };
-			_ud_YMax.Value = new decimal(array);
+			_ud_YMax.Value = new decimal(new int[] { 500, 0, 0, 0 });
 			_ud_YMin.BackColor = System.Drawing.Color.White;
-			array = new int[4] { 10, 0, 0, 0 };
-			_ud_YMin.Increment = new decimal(array);
+			_ud_YMin.Increment = new decimal(new int[] { 10, 0, 0, 0 });
 			_ud_YMin.Location = new System.Drawing.Point(20, 77);
 			_ud_YMin.Margin = new System.Windows.Forms.Padding(2);
-			array = new int[4] { 1000, 0, 0, 0 };
-			_ud_YMin.Maximum = new decimal(array);
-			array = new int[4] { 10, 0, 0, int.MinValue };
-			_ud_YMin.Minimum = new decimal(array);
+			_ud_YMin.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
+			_ud_YMin.Minimum = new decimal(new int[] { 10, 0, 0, int.MinValue });
 			_ud_YMin.Name = "_ud_YMin";
 			_ud_YMin.ReadOnly = true;
 			_ud_YMin.Size = new System.Drawing.Size(64, 22);
@@ -1058,7 +1048,7 @@ namespace FOF_UI
 			_cbL4.TabIndex = 154;
 			_cbL4.Text = " 3 cm ";
 			_cbL4.UseVisualStyleBackColor = true;
-			_cbL4.CheckedChanged += checkBox4_CheckedChanged;
+			_cbL4.CheckedChanged += _cbLay_CheckedChanged;
 			_cbL5.AutoSize = true;
 			_cbL5.Location = new System.Drawing.Point(11, 103);
 			_cbL5.Name = "_cbL5";
@@ -1066,7 +1056,7 @@ namespace FOF_UI
 			_cbL5.TabIndex = 155;
 			_cbL5.Text = " 4 cm ";
 			_cbL5.UseVisualStyleBackColor = true;
-			_cbL5.CheckedChanged += checkBox4_CheckedChanged;
+			_cbL5.CheckedChanged += _cbLay_CheckedChanged;
 			_cbL6.AutoSize = true;
 			_cbL6.Location = new System.Drawing.Point(11, 122);
 			_cbL6.Name = "_cbL6";
@@ -1074,7 +1064,7 @@ namespace FOF_UI
 			_cbL6.TabIndex = 156;
 			_cbL6.Text = " 5 cm ";
 			_cbL6.UseVisualStyleBackColor = true;
-			_cbL6.CheckedChanged += checkBox4_CheckedChanged;
+			_cbL6.CheckedChanged += _cbLay_CheckedChanged;
 			_cbL7.AutoSize = true;
 			_cbL7.Location = new System.Drawing.Point(11, 140);
 			_cbL7.Name = "_cbL7";
@@ -1082,7 +1072,7 @@ namespace FOF_UI
 			_cbL7.TabIndex = 157;
 			_cbL7.Text = " 6 cm ";
 			_cbL7.UseVisualStyleBackColor = true;
-			_cbL7.CheckedChanged += checkBox4_CheckedChanged;
+			_cbL7.CheckedChanged += _cbLay_CheckedChanged;
 			_cbL8.AutoSize = true;
 			_cbL8.Location = new System.Drawing.Point(11, 159);
 			_cbL8.Name = "_cbL8";
@@ -1090,7 +1080,7 @@ namespace FOF_UI
 			_cbL8.TabIndex = 158;
 			_cbL8.Text = " 7 cm ";
 			_cbL8.UseVisualStyleBackColor = true;
-			_cbL8.CheckedChanged += checkBox4_CheckedChanged;
+			_cbL8.CheckedChanged += _cbLay_CheckedChanged;
 			_cbL9.AutoSize = true;
 			_cbL9.Location = new System.Drawing.Point(11, 178);
 			_cbL9.Name = "_cbL9";
@@ -1098,7 +1088,7 @@ namespace FOF_UI
 			_cbL9.TabIndex = 159;
 			_cbL9.Text = " 8 cm ";
 			_cbL9.UseVisualStyleBackColor = true;
-			_cbL9.CheckedChanged += checkBox4_CheckedChanged;
+			_cbL9.CheckedChanged += _cbLay_CheckedChanged;
 			_cbL10.AutoSize = true;
 			_cbL10.Location = new System.Drawing.Point(11, 198);
 			_cbL10.Name = "_cbL10";
@@ -1106,7 +1096,7 @@ namespace FOF_UI
 			_cbL10.TabIndex = 160;
 			_cbL10.Text = " 9 cm ";
 			_cbL10.UseVisualStyleBackColor = true;
-			_cbL10.CheckedChanged += checkBox4_CheckedChanged;
+			_cbL10.CheckedChanged += _cbLay_CheckedChanged;
 			_cbL11.AutoSize = true;
 			_cbL11.Location = new System.Drawing.Point(11, 217);
 			_cbL11.Name = "_cbL11";
@@ -1114,7 +1104,7 @@ namespace FOF_UI
 			_cbL11.TabIndex = 161;
 			_cbL11.Text = " 10 cm ";
 			_cbL11.UseVisualStyleBackColor = true;
-			_cbL11.CheckedChanged += checkBox4_CheckedChanged;
+			_cbL11.CheckedChanged += _cbLay_CheckedChanged;
 			_cbL12.AutoSize = true;
 			_cbL12.Location = new System.Drawing.Point(206, 477);
 			_cbL12.Name = "_cbL12";
@@ -1129,7 +1119,7 @@ namespace FOF_UI
 			_cbL13.TabIndex = 163;
 			_cbL13.Text = " 12 cm ";
 			_cbL13.UseVisualStyleBackColor = true;
-			_cbL13.CheckedChanged += checkBox4_CheckedChanged;
+			_cbL13.CheckedChanged += _cbLay_CheckedChanged;
 			_cbL14.AutoSize = true;
 			_cbL14.Location = new System.Drawing.Point(273, 478);
 			_cbL14.Name = "_cbL14";
@@ -1189,14 +1179,14 @@ namespace FOF_UI
 			label17.Size = new System.Drawing.Size(75, 13);
 			label17.TabIndex = 184;
 			label17.Text = "End Time (hrs)";
-			_bt_AxReset.ForeColor = System.Drawing.SystemColors.ControlText;
-			_bt_AxReset.Location = new System.Drawing.Point(80, 390);
-			_bt_AxReset.Name = "_bt_AxReset";
-			_bt_AxReset.Size = new System.Drawing.Size(50, 25);
-			_bt_AxReset.TabIndex = 186;
-			_bt_AxReset.Text = "Start";
-			_bt_AxReset.UseVisualStyleBackColor = true;
-			_bt_AxReset.Click += _bt_AxReset_Click;
+			_bt_Start.ForeColor = System.Drawing.SystemColors.ControlText;
+			_bt_Start.Location = new System.Drawing.Point(80, 390);
+			_bt_Start.Name = "_bt_Start";
+			_bt_Start.Size = new System.Drawing.Size(50, 25);
+			_bt_Start.TabIndex = 186;
+			_bt_Start.Text = "Start";
+			_bt_Start.UseVisualStyleBackColor = true;
+			_bt_Start.Click += _bt_Start_Click;
 			_txBM_Moist.Font = new System.Drawing.Font("Microsoft Sans Serif", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			_txBM_Moist.Location = new System.Drawing.Point(367, 432);
 			_txBM_Moist.Name = "_txBM_Moist";
@@ -1319,7 +1309,7 @@ namespace FOF_UI
 			_cb15.TabIndex = 243;
 			_cb15.Text = " 14 cm ";
 			_cb15.UseVisualStyleBackColor = true;
-			_cb15.CheckedChanged += checkBox4_CheckedChanged;
+			_cb15.CheckedChanged += _cbLay_CheckedChanged;
 			_cb16.AutoSize = true;
 			_cb16.Location = new System.Drawing.Point(340, 477);
 			_cb16.Name = "_cb16";
@@ -1334,7 +1324,7 @@ namespace FOF_UI
 			_cb17.TabIndex = 245;
 			_cb17.Text = " 16 cm ";
 			_cb17.UseVisualStyleBackColor = true;
-			_cb17.CheckedChanged += checkBox4_CheckedChanged;
+			_cb17.CheckedChanged += _cbLay_CheckedChanged;
 			_cb18.AutoSize = true;
 			_cb18.Location = new System.Drawing.Point(407, 477);
 			_cb18.Name = "_cb18";
@@ -1349,7 +1339,7 @@ namespace FOF_UI
 			_cb19.TabIndex = 247;
 			_cb19.Text = " 18 cm ";
 			_cb19.UseVisualStyleBackColor = true;
-			_cb19.CheckedChanged += checkBox4_CheckedChanged;
+			_cb19.CheckedChanged += _cbLay_CheckedChanged;
 			_cb20.AutoSize = true;
 			_cb20.Location = new System.Drawing.Point(487, 476);
 			_cb20.Name = "_cb20";
@@ -1357,7 +1347,7 @@ namespace FOF_UI
 			_cb20.TabIndex = 248;
 			_cb20.Text = " 19 cm ";
 			_cb20.UseVisualStyleBackColor = true;
-			_cb20.CheckedChanged += checkBox4_CheckedChanged;
+			_cb20.CheckedChanged += _cbLay_CheckedChanged;
 			_cb21.AutoSize = true;
 			_cb21.Location = new System.Drawing.Point(12, 316);
 			_cb21.Name = "_cb21";
@@ -1365,7 +1355,7 @@ namespace FOF_UI
 			_cb21.TabIndex = 249;
 			_cb21.Text = " 20 cm ";
 			_cb21.UseVisualStyleBackColor = true;
-			_cb21.CheckedChanged += checkBox4_CheckedChanged;
+			_cb21.CheckedChanged += _cbLay_CheckedChanged;
 			groupBox1.Controls.Add(_rb_Moist);
 			groupBox1.Controls.Add(_rb_Temp);
 			groupBox1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
@@ -1542,7 +1532,7 @@ namespace FOF_UI
 			base.Controls.Add(_btBM_GraphClear);
 			base.Controls.Add(label23);
 			base.Controls.Add(_txMess);
-			base.Controls.Add(_bt_AxReset);
+			base.Controls.Add(_bt_Start);
 			base.Controls.Add(chart2_Rabs);
 			base.Controls.Add(label1);
 			base.Controls.Add(_cbL14);
@@ -1561,9 +1551,9 @@ namespace FOF_UI
 			base.Controls.Add(_cbL1);
 			base.Controls.Add(chart1);
 			base.MaximumSize = new System.Drawing.Size(964, 506);
-			base.Name = "Form1";
+			base.Name = "Wnd_BM_Form";
 			Text = "FOFEM - Dranemex Soil Analysis ";
-			base.FormClosing += Form1_FormClosing;
+			base.FormClosing += Wnd_BM_Form_FormClosing;
 			((System.ComponentModel.ISupportInitialize)chart1).EndInit();
 			((System.ComponentModel.ISupportInitialize)_ud_XMax).EndInit();
 			((System.ComponentModel.ISupportInitialize)_ud_YMax).EndInit();
@@ -1605,16 +1595,14 @@ namespace FOF_UI
 		{
 		}
 
-		private void checkBox4_CheckedChanged(object sender, System.EventArgs e)
+		private void _cbLay_CheckedChanged(object sender, System.EventArgs e)
 		{
 			gi_LastT = 0;
 		}
 
 		private unsafe void _rb_Temp_CheckedChanged(object sender, System.EventArgs e)
 		{
-			string name = "Title1";
-			string text = "Soil Temperature";
-			chart1.Titles[name].Text = text;
+			chart1.Titles["Title1"].Text = "Soil Temperature";
 			_ud_YMax.Visible = true;
 			_ud_YMin.Visible = true;
 			_lb_Temperature.Visible = true;
@@ -1628,9 +1616,7 @@ namespace FOF_UI
 
 		private unsafe void _rb_Moist_CheckedChanged(object sender, System.EventArgs e)
 		{
-			string name = "Title1";
-			string text = "Soil Moisture";
-			chart1.Titles[name].Text = text;
+			chart1.Titles["Title1"].Text = "Soil Moisture";
 			_ud_YMax.Visible = false;
 			_ud_YMin.Visible = false;
 			_lb_Temperature.Visible = false;
@@ -1665,12 +1651,8 @@ namespace FOF_UI
 
 		private void _btHelpRef_Click(object sender, System.EventArgs e)
 		{
-			string text = "";
 			Help_Form help_Form = new Help_Form();
-			text = Application.StartupPath;
-			text += "\\";
-			text += "BM_Reference.rtf";
-			help_Form.richTextBox1.LoadFile(text);
+			help_Form.richTextBox1.LoadFile(Application.StartupPath + "\\BM_Reference.rtf");
 			help_Form.Show();
 		}
 

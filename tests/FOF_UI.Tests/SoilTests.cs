@@ -47,7 +47,7 @@ namespace FOF_UI.Tests
             Assert.True(w.Visible);
             UserFire("80", "0.2", "0.5", "1.0");
             w._cbL11.Checked = true;
-            Assert.Equal("", UI.Run(() => UI.Click(w, "_bt_AxReset")));
+            Assert.Equal("", UI.Run(() => UI.Click(w, "_bt_Start")));
 
             Assert.Equal(1, w.NumRuns());
             Assert.Equal("1:00", UI.Get<TextBox>(w, "_txMess").Text);
@@ -86,10 +86,10 @@ namespace FOF_UI.Tests
             UI.Click(f, "_btSoilMassman");
             UserFire("80", "0.2", "0.5", "1.0");
             UI.Type(w, "_txBM_Moist", "0.5");
-            Assert.Contains("0.001 to 0.25", UI.Run(() => UI.Click(w, "_bt_AxReset")));
+            Assert.Contains("0.001 to 0.25", UI.Run(() => UI.Click(w, "_bt_Start")));
             UI.Type(w, "_txBM_Moist", "0.1");
             UI.Type(w, "_txFirDur", "0.1");
-            Assert.Contains("Fire Duration", UI.Run(() => UI.Click(w, "_bt_AxReset")));
+            Assert.Contains("Fire Duration", UI.Run(() => UI.Click(w, "_bt_Start")));
             Assert.Equal(0, w.NumRuns());
         }
 
@@ -98,7 +98,7 @@ namespace FOF_UI.Tests
         {
             UI.Get<ComboBox>(w, "_cb_FireType").SelectedItem = "Burnup Model";
             UI.Click(f, "_btSoilMassman");
-            Assert.Contains("Fire Intensity run", UI.Run(() => UI.Click(w, "_bt_AxReset")));
+            Assert.Contains("Fire Intensity run", UI.Run(() => UI.Click(w, "_bt_Start")));
 
             UI.Type(f, "_txLitter", "4");
             UI.Type(f, "_txDuff", "10");
@@ -113,7 +113,7 @@ namespace FOF_UI.Tests
             Assert.False(UI.Get<GroupBox>(w, "_gbFirInt").Enabled);
 
             UI.Type(w, "_cbSimTime", "2.0");
-            Assert.Equal("", UI.Run(() => UI.Click(w, "_bt_AxReset")));
+            Assert.Equal("", UI.Run(() => UI.Click(w, "_bt_Start")));
             Series fir = UI.Get<Fire_Frm>(f, "fire_frm")._chGrap_FirInt.Series["FirInt"];
             Assert.Equal(fir.Points[0].YValues[0], STM.SOI.STM_FirInt(w.xbmi, 0), 3);
             Assert.Equal(fir.Points[40].YValues[0], STM.SOI.STM_FirInt(w.xbmi, 40 / 60f), 3);

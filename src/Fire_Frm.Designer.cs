@@ -25,7 +25,7 @@ namespace FOF_UI
                 {
                     components.Dispose();
                 }
-                Module1.delete((void*)fr_Int, 4UL);
+                Module1.delete(fr_Int, 4UL);
             }
             base.Dispose(disposing);
         }

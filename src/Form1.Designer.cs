@@ -24,7 +24,7 @@ namespace FOF_UI
                 {
                     components.Dispose();
                 }
-                FOF_UI.Module1.delete(cr_FFI_FN, 1);
+                Module1.delete(cr_FFI_FN, 1);
             }
             base.Dispose(disposing);
         }
@@ -32,7 +32,7 @@ namespace FOF_UI
         unsafe
         private void IEM_Add(sbyte* cr)
         {
-            FOF_UI.Module1.fprintf(fh_Err, cr);
+            Module1.fprintf(fh_Err, cr);
         }
 
         unsafe
@@ -40,7 +40,7 @@ namespace FOF_UI
         {
             if (fh_Err != null)
             {
-                FOF_UI.Module1.fclose(fh_Err);
+                Module1.fclose(fh_Err);
                 fh_Err = null;
             }
         }
@@ -49,7 +49,7 @@ namespace FOF_UI
         unsafe
         private int Help_Set(TextBox tb, sbyte* cr)
         {
-            string str = FOF_UI.Module1._CharToStr(cr);
+            string str = Module1._CharToStr(cr);
 
             this.helpProvider1.SetHelpKeyword(tb, "f1");
             this.helpProvider1.SetHelpString(tb, str);
@@ -60,7 +60,7 @@ namespace FOF_UI
         unsafe
         private int Help_SetRB(RadioButton rb, sbyte* cr)
         {
-            string str = FOF_UI.Module1._CharToStr(cr);
+            string str = Module1._CharToStr(cr);
 
             this.helpProvider1.SetHelpKeyword(rb, "f1");
             this.helpProvider1.SetHelpString(rb, str);
@@ -71,7 +71,7 @@ namespace FOF_UI
         unsafe
         private int Help_SetCB(ComboBox tb, sbyte* cr)
         {
-            string str = FOF_UI.Module1._CharToStr(cr);
+            string str = Module1._CharToStr(cr);
 
             this.helpProvider1.SetHelpKeyword(tb, "f1");
             this.helpProvider1.SetHelpString(tb, str);
@@ -82,7 +82,7 @@ namespace FOF_UI
         unsafe
         private int Help_SetChk(CheckBox tb, sbyte* cr)
         {
-            string str = FOF_UI.Module1._CharToStr(cr);
+            string str = Module1._CharToStr(cr);
 
             this.helpProvider1.SetHelpKeyword(tb, "f1");
             this.helpProvider1.SetHelpString(tb, str);
@@ -92,7 +92,7 @@ namespace FOF_UI
         unsafe
         private int ToolTip_Set(TextBox tb, sbyte* cr)
         {
-            string str = FOF_UI.Module1._CharToStr(cr);
+            string str = Module1._CharToStr(cr);
 
             this.toolTip1.SetToolTip(tb, str);
 
@@ -257,23 +257,23 @@ namespace FOF_UI
         {
             if (i_SizCla == 1)
             {
-                FOF_UI.Module1.FloatToTextBox(this._txSC1A, A, 0);
-                FOF_UI.Module1.FloatToTextBox(this._txSC1B, B, 0);
-                FOF_UI.Module1.FloatToTextBox(this._txSC1C, Prob, 1);
+                Module1.FloatToTextBox(this._txSC1A, A, 0);
+                Module1.FloatToTextBox(this._txSC1B, B, 0);
+                Module1.FloatToTextBox(this._txSC1C, Prob, 1);
             }
             else if (i_SizCla == 2)
             {
-                FOF_UI.Module1.FloatToTextBox(this._txSC2A, A, 0);
-                FOF_UI.Module1.FloatToTextBox(this._txSC2B, B, 0);
-                FOF_UI.Module1.FloatToTextBox(this._txSC2C, Prob, 1);
+                Module1.FloatToTextBox(this._txSC2A, A, 0);
+                Module1.FloatToTextBox(this._txSC2B, B, 0);
+                Module1.FloatToTextBox(this._txSC2C, Prob, 1);
             }
             else
             {
                 if (i_SizCla != 3)
                     return;
-                FOF_UI.Module1.FloatToTextBox(this._txSC3A, A, 0);
-                FOF_UI.Module1.FloatToTextBox(this._txSC3B, B, 0);
-                FOF_UI.Module1.FloatToTextBox(this._txSC3C, Prob, 1);
+                Module1.FloatToTextBox(this._txSC3A, A, 0);
+                Module1.FloatToTextBox(this._txSC3B, B, 0);
+                Module1.FloatToTextBox(this._txSC3C, Prob, 1);
             }
         }
 

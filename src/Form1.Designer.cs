@@ -241,16 +241,17 @@ namespace FOF_UI
                 i_Green = 255;
                 i_Blue = 255;
             }
-            this._txLitter.BackColor = Color.FromArgb(i_Red, i_Green, i_Blue);
-            this._tx1Hr.BackColor = Color.FromArgb(i_Red, i_Green, i_Blue);
-            this._tx10Hr.BackColor = Color.FromArgb(i_Red, i_Green, i_Blue);
-            this._tx100Hr.BackColor = Color.FromArgb(i_Red, i_Green, i_Blue);
-            this._tx1kHr.BackColor = Color.FromArgb(i_Red, i_Green, i_Blue);
-            this._txDuff.BackColor = Color.FromArgb(i_Red, i_Green, i_Blue);
-            this._txShrub.BackColor = Color.FromArgb(i_Red, i_Green, i_Blue);
-            this._txHerb.BackColor = Color.FromArgb(i_Red, i_Green, i_Blue);
-            this._txFoliage.BackColor = Color.FromArgb(i_Red, i_Green, i_Blue);
-            this._txBranch.BackColor = Color.FromArgb(i_Red, i_Green, i_Blue);
+            Color color = Color.FromArgb(i_Red, i_Green, i_Blue);
+            this._txLitter.BackColor = color;
+            this._tx1Hr.BackColor = color;
+            this._tx10Hr.BackColor = color;
+            this._tx100Hr.BackColor = color;
+            this._tx1kHr.BackColor = color;
+            this._txDuff.BackColor = color;
+            this._txShrub.BackColor = color;
+            this._txHerb.BackColor = color;
+            this._txFoliage.BackColor = color;
+            this._txBranch.BackColor = color;
         }
 
         private void SalvageProb(int i_SizCla, float A, float B, float Prob)
